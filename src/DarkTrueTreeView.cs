@@ -23,9 +23,9 @@ namespace DarkUI.Controls
             {
                 using (SolidBrush TextB = new SolidBrush(SystemColors.WindowText))
                 {
-                    using (SolidBrush SelectedInactiveB = new SolidBrush(Color.DarkGreen))
+                    using (SolidBrush SelectedBackdropB = new SolidBrush(Color.DarkGreen))
                     {
-                        using (SolidBrush SelectedActiveB = new SolidBrush(Color.Pink))
+                        using (SolidBrush SelectedTextB = new SolidBrush(Color.Pink))
                         {
                             e.Graphics.FillRectangle(defaultB, e.ClipRectangle);
 
@@ -36,9 +36,9 @@ namespace DarkUI.Controls
                             {
                                 if (Nodes[i].IsSelected)
                                 {
-                                    b = SelectedActiveB;
+                                    b = SelectedTextB;
                                     // Backdrop goes down before the text so the text stays on top.
-                                    e.Graphics.FillRectangle(SelectedInactiveB, Nodes[i].Bounds);
+                                    e.Graphics.FillRectangle(SelectedBackdropB, Nodes[i].Bounds);
                                 }
                                 else
                                 {
