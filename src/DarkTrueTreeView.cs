@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using System.ComponentModel.Design;
 
 namespace DarkUI.Controls
 {
